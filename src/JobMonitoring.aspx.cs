@@ -107,11 +107,11 @@ namespace WebApplication1
         {
             // Alim RadComboBox
             IList<ItemValue<decimal, string>> items = new List<ItemValue<decimal, string>>();
-            // Every item goes in at index 0, so each new one lands in front. The final order is
-            // Client 2, Client 1, Tous Clients (0), which makes Items[0] Client 2.
+            // As in the group list, the rest go in at index 1. The final order is Tous Clients (0),
+            // Client 2, Client 1, so Items[0] is the selected Tous Clients.
             items.Insert(0, new ItemValue<decimal, string>(0, " Tous Clients "));
-            items.Insert(0, new ItemValue<decimal, string>(1, " Client 1 "));
-            items.Insert(0, new ItemValue<decimal, string>(2, " Client 2 "));
+            items.Insert(1, new ItemValue<decimal, string>(1, " Client 1 "));
+            items.Insert(1, new ItemValue<decimal, string>(2, " Client 2 "));
             // As for the group list, the selection is reset to value 0 on every bind.
             JMRadComboMonitoringList.ClearSelection();
 
