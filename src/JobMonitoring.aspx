@@ -1,4 +1,5 @@
 <%@ Page Language="C#" MasterPageFile="~/Easyclip.Master" Inherits="WebApplication1.JobMonitoring" Title="Suivi des jobs" EnableEventValidation="false" %>
+<%-- Event validation is off: under Mono, a box unticked in the postback whose option change rebinds the lists raises its changed event from the discarded box, which fails validation. --%>
 <asp:Content ID="ContentWebSite" ContentPlaceHolderID="CPH_WebSite" runat="server">
     <script type="text/javascript">
         // The group and client check boxes send an AJAX request with their combo's ID.
