@@ -10,8 +10,7 @@ namespace WebApplication1
     /// <summary>
     /// Job-monitoring page with group and client filters, a date range, a slider and a result grid.
     /// </summary>
-    public class
-        JobMonitoring : System.Web.UI.Page
+    public class JobMonitoring : System.Web.UI.Page
     {
         protected RadTabStrip RadTabStripStat;
         protected RadMultiPage RadMultiPageStat;
